@@ -294,8 +294,8 @@ namespace RalraFen
         /// </summary>
         public void CorrectNewStyles()
         {
-            // Takes the array length, so FStrings must not be null here.
-            int arrlen = FStrings.Length;
+            // FStrings stays null until the first entry is added, so an empty table has length 0.
+            int arrlen = FStrings != null ? FStrings.Length : 0;
             for (int i = 0; i < arrlen; i++)
             {
                 if (FStrings[i].isnew)

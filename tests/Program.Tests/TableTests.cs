@@ -137,6 +137,14 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void CorrectNewStylesOnEmptyTableDoesNothing()
+        {
+            EKStyleStrings styles = new EKStyleStrings(new EkStream());
+            styles.CorrectNewStyles();
+            Assert.Equal(0, styles.Count);
+        }
+
+        [Fact]
         public void SecondCorrectNewStylesChangesNothing()
         {
             EKStyleStrings styles = new EKStyleStrings(new EkStream());
