@@ -312,12 +312,12 @@ namespace RalraFen
                             int z = w;
                             int ln = s.Length;
                             while (w <= ln && AldaTec.AldaTec.Digit(s[w - 1])) w++;
-                            int fnt_num = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, w - z));
-                            int newf = FOwnerEKS.FontTable.Old2New(fnt_num);
+                            int oldnumber = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, w - z));
+                            int newnumber = FOwnerEKS.FontTable.Old2New(oldnumber);
                             // The replaced number may differ in length from the old one; the loop
                             // reads s.Length again each pass, so later positions follow the new
                             // text.
-                            s = AldaTec.AldaTec.Copy(s, 1, p - 1) + "\\f" + newf.ToString().Trim() + AldaTec.AldaTec.Copy(s, w, ln);
+                            s = AldaTec.AldaTec.Copy(s, 1, p - 1) + "\\f" + newnumber.ToString() + AldaTec.AldaTec.Copy(s, w, ln);
                         }
                         p++;
                     }
@@ -333,9 +333,9 @@ namespace RalraFen
                             int z = w;
                             int ln = s.Length;
                             while (w <= ln && AldaTec.AldaTec.Digit(s[w - 1])) w++;
-                            int fnt_num = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, w - z));
-                            int newf = FOwnerEKS.ColorTable.Old2New(fnt_num);
-                            s = AldaTec.AldaTec.Copy(s, 1, p - 1) + "\\cf" + newf.ToString().Trim() + AldaTec.AldaTec.Copy(s, w, ln);
+                            int oldnumber = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, w - z));
+                            int newnumber = FOwnerEKS.ColorTable.Old2New(oldnumber);
+                            s = AldaTec.AldaTec.Copy(s, 1, p - 1) + "\\cf" + newnumber.ToString() + AldaTec.AldaTec.Copy(s, w, ln);
                         }
                         p++;
                     }
@@ -348,9 +348,9 @@ namespace RalraFen
                         int z = q;
                         int ln = s.Length;
                         while (q <= ln && AldaTec.AldaTec.Digit(s[q - 1])) q++;
-                        int fnt_num = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
-                        int newf = this.Old2New(fnt_num);
-                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\snext" + newf.ToString().Trim() + AldaTec.AldaTec.Copy(s, q, ln);
+                        int oldnumber = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
+                        int newnumber = this.Old2New(oldnumber);
+                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\snext" + newnumber.ToString() + AldaTec.AldaTec.Copy(s, q, ln);
                     }
 
                     p = AldaTec.AldaTec.Pos(@"\sbasedon", s);
@@ -360,9 +360,9 @@ namespace RalraFen
                         int z = q;
                         int ln = s.Length;
                         while (q <= ln && AldaTec.AldaTec.Digit(s[q - 1])) q++;
-                        int fnt_num = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
-                        int newf = this.Old2New(fnt_num);
-                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\sbasedon" + newf.ToString().Trim() + AldaTec.AldaTec.Copy(s, q, ln);
+                        int oldnumber = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
+                        int newnumber = this.Old2New(oldnumber);
+                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\sbasedon" + newnumber.ToString() + AldaTec.AldaTec.Copy(s, q, ln);
                     }
 
                     p = AldaTec.AldaTec.Pos(@"\slink", s);
@@ -372,9 +372,9 @@ namespace RalraFen
                         int z = q;
                         int ln = s.Length;
                         while (q <= ln && AldaTec.AldaTec.Digit(s[q - 1])) q++;
-                        int fnt_num = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
-                        int newf = this.Old2New(fnt_num);
-                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\slink" + newf.ToString().Trim() + AldaTec.AldaTec.Copy(s, q, ln);
+                        int oldnumber = Convert.ToInt32(AldaTec.AldaTec.Copy(s, z, q - z));
+                        int newnumber = this.Old2New(oldnumber);
+                        s = AldaTec.AldaTec.Copy(s, 1, p - 1) + @"\slink" + newnumber.ToString() + AldaTec.AldaTec.Copy(s, q, ln);
                     }
 
                     FStrings[i].text = s;
