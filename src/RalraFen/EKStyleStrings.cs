@@ -186,7 +186,7 @@ namespace RalraFen
             string s1 = "";
             for (int i = 1; i <= len; i++)
                 if (s[i - 1] >= 32) s1 += s[i - 1];
-            s = s1; s1 = "";
+            s = s1;
             len = s.Length;
             if (len < 6)
                 result = false;
@@ -223,7 +223,7 @@ namespace RalraFen
             string s1 = "";
             for (int i = 1; i <= len; i++)
                 if (s[i - 1] >= 32) s1 += s[i - 1];
-            s = s1; s1 = "";
+            s = s1;
             len = s.Length;
             if (len < 6)
                 result = false;
