@@ -326,8 +326,7 @@ namespace RalraFen
                     p = 1;
                     while (p <= s.Length - 3)
                     {
-                        // s[p + 3 - 1] is the character right after "\cf" in 1-based terms.
-                        if (s[p - 1] == '\\' && s[p] == 'c' && s[p + 1] == 'f' && AldaTec.AldaTec.Digit(s[p + 3 - 1]))
+                        if (s[p - 1] == '\\' && s[p] == 'c' && s[p + 1] == 'f' && AldaTec.AldaTec.Digit(s[p + 2]))
                         {
                             int w = p + 3;
                             int z = w;
